@@ -4,9 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Documents;
-using System.Windows.Ink;
-using System.Windows.Media.Animation;
 
 namespace DynamicMutipleRowHeaderSilverlighGrid
 {

@@ -1,0 +1,20 @@
+using System.Linq;
+using DynamicMutipleRowHeaderSilverlighGrid;
+using Xunit;
+
+public class DynamicHeadersTests
+{
+    [Fact]
+    public void SampleHeaderGivesTwoRowsWithMergedCells()
+    {
+        var rows = new DynamicHeaders(SalseData.GetSalseDataHeader()).ParseHeader();
+
+        Assert.Equal(2, rows.Count);
+        Assert.Equal(14, rows[0].RowHeaderCells.Count);
+        var group = rows[0].RowHeaderCells.Single(c => c.Header == "其中");
+        Assert.Equal((0, 8, 1, 5), (group.Row, group.Col, group.RowSpan, group.ColSpan));
+        Assert.All(rows[0].RowHeaderCells.Where(c => c != group), c => Assert.Equal((2, 1), (c.RowSpan, c.ColSpan)));
+        Assert.Equal(new[] { 8, 9, 10, 11, 12 }, rows[1].RowHeaderCells.Select(c => c.Col));
+        Assert.All(rows[1].RowHeaderCells, c => Assert.Equal((1, 1, 1), (c.Row, c.RowSpan, c.ColSpan)));
+    }
+}
