@@ -17,6 +17,32 @@ namespace System.Windows
         public event EventHandler<ApplicationUnhandledExceptionEventArgs> UnhandledException;
         public UIElement RootVisual { get; set; }
 
+        internal void OnStartup() { Startup?.Invoke(this, new StartupEventArgs()); }
+        internal void OnExit() { Exit?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>
+        /// Runs the application's code as the plug-in does: an exception that escapes it goes to
+        /// UnhandledException and, when no handler sets Handled, ends the host. Then the actions
+        /// that the code queued on the dispatcher run.
+        /// </summary>
+        internal void Run(Action code)
+        {
+            try
+            {
+                code();
+            }
+            catch (Exception ex)
+            {
+                var e = new ApplicationUnhandledExceptionEventArgs() { ExceptionObject = ex };
+                UnhandledException?.Invoke(this, e);
+                if (!e.Handled)
+                    throw;
+            }
+            Queue<Action> queue = Deployment.Current.Dispatcher.Queue;
+            while (queue.Count > 0)
+                Run(queue.Dequeue());
+        }
+
         /// <summary>
         /// Reads the component's XAML, embedded as "Assembly.path", from a locator such as
         /// "/Assembly;component/path". Each child element is created by its type name and becomes
@@ -64,6 +90,8 @@ namespace System.Windows
         public event EventHandler LayoutUpdated;
         public HorizontalAlignment HorizontalAlignment { get; set; }
         public VerticalAlignment VerticalAlignment { get; set; }
+
+        internal void OnLayoutUpdated() { LayoutUpdated?.Invoke(this, EventArgs.Empty); }
 
         public object FindName(string name)
         {
