@@ -57,18 +57,20 @@ namespace DynamicMutipleRowHeaderSilverlighGrid
                     DynamicHeaderCell mcell = (DynamicHeaderCell)HeaderData.GetValue(row, col);
                     if (mcell == null)
                         continue;
-                    // Any later equal text on the same row is absorbed, even one that is not
-                    // adjacent, so identical labels in separate groups are merged into one span.
+                    // Only the run of equal text directly to the right is absorbed; it stops at
+                    // the first other text or empty slot.
                     for (int nextcol = col + 1; nextcol < _HeaderCols; nextcol++)
                     {
                         DynamicHeaderCell nextcell = (DynamicHeaderCell)HeaderData.GetValue(row, nextcol);
                         if (nextcell == null)
-                            continue;
+                            break;
                         if (mcell.Header.Equals(nextcell.Header))
                         {
                             mcell.ColSpan++;
                             HeaderData.SetValue(null, row, nextcol);
                         }  
+                        else
+                            break;
                     }
                 }
             }

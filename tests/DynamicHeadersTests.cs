@@ -17,4 +17,20 @@ public class DynamicHeadersTests
         Assert.Equal(new[] { 8, 9, 10, 11, 12 }, rows[1].RowHeaderCells.Select(c => c.Col));
         Assert.All(rows[1].RowHeaderCells, c => Assert.Equal((1, 1, 1), (c.Row, c.RowSpan, c.ColSpan)));
     }
+
+    static string Cells(RowHeader row)
+    {
+        return string.Join(" ", row.RowHeaderCells.Select(c => $"{c.Header}@{c.Col}:{c.RowSpan}x{c.ColSpan}"));
+    }
+
+    [Fact]
+    public void EqualLabelsMergeOnlyWhenSideBySide()
+    {
+        var rows = new DynamicHeaders("A|x,B,A|y").ParseHeader();
+        Assert.Equal("A@0:1x1 B@1:2x1 A@2:1x1", Cells(rows[0]));
+        Assert.Equal("x@0:1x1 y@2:1x1", Cells(rows[1]));
+
+        rows = new DynamicHeaders("a|x,b,a|x").ParseHeader();
+        Assert.Equal("x@0:1x1 x@2:1x1", Cells(rows[1]));
+    }
 }
