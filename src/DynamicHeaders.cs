@@ -58,11 +58,11 @@ namespace DynamicMutipleRowHeaderSilverlighGrid
                     if (mcell == null)
                         continue;
                     // Only the run of equal text directly to the right is absorbed; it stops at
-                    // the first other text or empty slot.
+                    // the first other text or empty slot, and where the row above starts another cell.
                     for (int nextcol = col + 1; nextcol < _HeaderCols; nextcol++)
                     {
                         DynamicHeaderCell nextcell = (DynamicHeaderCell)HeaderData.GetValue(row, nextcol);
-                        if (nextcell == null)
+                        if (nextcell == null || (row > 0 && HeaderData.GetValue(row - 1, nextcol) != null))
                             break;
                         if (mcell.Header.Equals(nextcell.Header))
                         {

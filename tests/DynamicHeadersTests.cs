@@ -32,5 +32,9 @@ public class DynamicHeadersTests
 
         rows = new DynamicHeaders("a|x,b,a|x").ParseHeader();
         Assert.Equal("x@0:1x1 x@2:1x1", Cells(rows[1]));
+
+        rows = new DynamicHeaders("Q1|Jan,Q1|Feb,Q2|Feb,Q2|Mar").ParseHeader();
+        Assert.Equal("Q1@0:1x2 Q2@2:1x2", Cells(rows[0]));
+        Assert.Equal("Jan@0:1x1 Feb@1:1x1 Feb@2:1x1 Mar@3:1x1", Cells(rows[1]));
     }
 }
