@@ -17,8 +17,7 @@ namespace DynamicMutipleRowHeaderSilverlighGrid
         public DynamicHeaders(string Header)
         {
             Headers = new List<DynamicHeader>();
-            string[] Headers_Tmp = Header.Split(',');
-            foreach (string hd in Headers_Tmp)
+            foreach (string hd in Header.Split(','))
             {
                 Headers.Add(new DynamicHeader(hd));
             }

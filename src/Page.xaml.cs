@@ -28,12 +28,10 @@ namespace DynamicMutipleRowHeaderSilverlighGrid
             //init datagrid header and content
             grdData.LayoutUpdated += new EventHandler(grdData_LayoutUpdated);
             string[] ColumnHeaders = SalseData.GetSalseDataColumnHeader().Split(',');
-            int colindex = 0;
             foreach (string strHd in ColumnHeaders)
             {
                 string[] Hd = strHd.Split('|');
                 grdData.Columns.Add(new DataGridTextColumn() { Header = Hd[0], Binding = new Binding(Hd[1]), IsReadOnly = true, Width = new DataGridLength()});
-                colindex++;
             }
             grdData.ItemsSource = SalseData.GetSalseData();
 
@@ -67,12 +65,10 @@ namespace DynamicMutipleRowHeaderSilverlighGrid
             //增加表头
             for (int row = 0; row < Headers.Count; row++)
             {
-                int colspanCount = 0;
                 for (int col = 0; col < Headers[row].RowHeaderCells.Count; col++)
                 {
                     var hcell = Headers[row].RowHeaderCells[col];
                     AddHeaderTextBlock(LayoutRoot, hcell.Header, hcell.Row, hcell.Col, hcell.RowSpan, hcell.ColSpan);
-                    colspanCount += hcell.ColSpan;
                 }
             }
             //添加footer
